@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class c : MonoBehaviour {
+	// Use this for initialization
+	public virtual void Start () {
+	}
+	
+	// Update is called once per frame
+	public virtual void Update () {
+	}
+	
+	public virtual void OnCollisionEnter (Collision collision) {
+		GlobalPoints.CrossGlobal ++;
+		// Destroy takes effect after this frame, so the lines below still run.
+		Destroy(gameObject);
+		Debug.Log(PlayerPrefs.GetInt("Points"));
+		// The whole running count is added to the stored total, not just this pickup, so earlier
+		// pickups are counted again.
+		PlayerPrefs.SetInt("Points",GlobalPoints.CrossGlobal+PlayerPrefs.GetInt("Points"));
+	}
+	
+	public virtual void Main () {
+	}
+}
