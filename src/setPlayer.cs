@@ -27,7 +27,7 @@ public class setPlayer : MonoBehaviour {
 			PlayerPrefs.SetInt("Palyer",1);
 			Application.LoadLevel("MainMenue");
 		}
-		// Thresholds are strict: exactly 2000 points shows neither this button nor its lock.
+		// Thresholds are strict: at exactly 2000 points its lock is shown in its place.
 		if(PlayerPrefs.GetInt("Points")>2000&&GUI.Button(new Rect(Screen.width/2-Screen.height/8,Screen.height/5,Screen.height/8*2,Screen.height/8*2),string.Empty,playBtn2))
 		{
 			PlayerPrefs.SetInt("Palyer",2);
@@ -53,10 +53,10 @@ public class setPlayer : MonoBehaviour {
 			Application.LoadLevel("MainMenue");
 		
 		//Locks
-		if(PlayerPrefs.GetInt("Points")<2000&&GUI.Button(new Rect(Screen.width/2-Screen.height/8,Screen.height/5,Screen.height/8*2,Screen.height/8*2),string.Empty,Locked)){}
-		if(PlayerPrefs.GetInt("Points")<15000&&GUI.Button(new Rect(Screen.width/4*3-Screen.height/8,Screen.height/5,Screen.height/8*2,Screen.height/8*2),string.Empty,Locked)){}
-		if(PlayerPrefs.GetInt("Points")<30000&&GUI.Button(new Rect(Screen.width/4-Screen.height/8,Screen.height/1.8f,Screen.height/8*2,Screen.height/8*2),string.Empty,Locked)){}
-		if(PlayerPrefs.GetInt("Points")<50000&&GUI.Button(new Rect(Screen.width/2-Screen.height/8,Screen.height/1.8f,Screen.height/8*2,Screen.height/8*2),string.Empty,Locked)){}
+		if(PlayerPrefs.GetInt("Points")<=2000&&GUI.Button(new Rect(Screen.width/2-Screen.height/8,Screen.height/5,Screen.height/8*2,Screen.height/8*2),string.Empty,Locked)){}
+		if(PlayerPrefs.GetInt("Points")<=15000&&GUI.Button(new Rect(Screen.width/4*3-Screen.height/8,Screen.height/5,Screen.height/8*2,Screen.height/8*2),string.Empty,Locked)){}
+		if(PlayerPrefs.GetInt("Points")<=30000&&GUI.Button(new Rect(Screen.width/4-Screen.height/8,Screen.height/1.8f,Screen.height/8*2,Screen.height/8*2),string.Empty,Locked)){}
+		if(PlayerPrefs.GetInt("Points")<=50000&&GUI.Button(new Rect(Screen.width/2-Screen.height/8,Screen.height/1.8f,Screen.height/8*2,Screen.height/8*2),string.Empty,Locked)){}
 		
 	}
 	
