@@ -15,9 +15,6 @@ public class GlobalPoints : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		// This adds one every frame, so the running count grows with frame time as well as with
-		// pickups.
-		CrossGlobal = CrossGlobal + 1	;
 		
 	}
 	
