@@ -15,8 +15,8 @@ public class PointsBlue : MonoBehaviour {
 		GlobalPoints.CrossGlobal =GlobalPoints.CrossGlobal+ 5;
 		Destroy(gameObject);
 		Debug.Log(PlayerPrefs.GetInt("Points"));
-		// As with the other pickups, the whole running count is added to the saved total.
-		PlayerPrefs.SetInt("Points",GlobalPoints.CrossGlobal+PlayerPrefs.GetInt("Points"));
+		// As with the other pickups, only its own worth is added to the saved total.
+		PlayerPrefs.SetInt("Points",5+PlayerPrefs.GetInt("Points"));
 	}
 	
 	public virtual void Main () {

@@ -15,9 +15,8 @@ public class c : MonoBehaviour {
 		// Destroy takes effect after this frame, so the lines below still run.
 		Destroy(gameObject);
 		Debug.Log(PlayerPrefs.GetInt("Points"));
-		// The whole running count is added to the stored total, not just this pickup, so earlier
-		// pickups are counted again.
-		PlayerPrefs.SetInt("Points",GlobalPoints.CrossGlobal+PlayerPrefs.GetInt("Points"));
+		// Only this pickup is added to the stored total.
+		PlayerPrefs.SetInt("Points",1+PlayerPrefs.GetInt("Points"));
 	}
 	
 	public virtual void Main () {

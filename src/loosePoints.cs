@@ -15,9 +15,8 @@ public class loosePoints : MonoBehaviour {
 		if(collision.gameObject.name=="Player"){
 			GlobalPoints.CrossGlobal--;
 			Debug.Log(PlayerPrefs.GetInt("Points"));
-			// Adds the running count after lowering it, so the stored total can still rise when
-			// that count is positive.
-			PlayerPrefs.SetInt("Points",GlobalPoints.CrossGlobal+PlayerPrefs.GetInt("Points"));
+			// The stored total loses the same point.
+			PlayerPrefs.SetInt("Points",PlayerPrefs.GetInt("Points")-1);
 		}
 	}
 	

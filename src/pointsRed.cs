@@ -15,7 +15,7 @@ public class pointsRed : MonoBehaviour {
 		GlobalPoints.CrossGlobal =GlobalPoints.CrossGlobal+ 2	;
 		Destroy(gameObject);
 		Debug.Log(PlayerPrefs.GetInt("Points"));
-		PlayerPrefs.SetInt("Points",GlobalPoints.CrossGlobal+PlayerPrefs.GetInt("Points"));
+		PlayerPrefs.SetInt("Points",2+PlayerPrefs.GetInt("Points"));
 	}
 	
 	public virtual void Main () {

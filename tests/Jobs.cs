@@ -216,34 +216,37 @@ public class Jobs {
 		GlobalPoints global = Add<GlobalPoints>();
 		Send(global, "Update");
 		Send(global, "Update");
-		Assert.Equal(2, GlobalPoints.CrossGlobal);
+		Assert.Equal(0, GlobalPoints.CrossGlobal);
 		c coin = Add<c>();
 		Hit(coin);
 		Assert.False(coin.gameObject);
-		Assert.Equal(3, GlobalPoints.CrossGlobal);
-		Assert.Equal(3, PlayerPrefs.GetInt("Points"));
+		Assert.Equal(1, GlobalPoints.CrossGlobal);
+		Assert.Equal(1, PlayerPrefs.GetInt("Points"));
 		pointsRed red = Add<pointsRed>();
 		Hit(red);
 		Assert.False(red.gameObject);
-		Assert.Equal(5, GlobalPoints.CrossGlobal);
-		Assert.Equal(8, PlayerPrefs.GetInt("Points"));
+		Assert.Equal(3, GlobalPoints.CrossGlobal);
+		Assert.Equal(3, PlayerPrefs.GetInt("Points"));
 		PointsBlue blue = Add<PointsBlue>();
 		Hit(blue);
 		Assert.False(blue.gameObject);
-		Assert.Equal(10, GlobalPoints.CrossGlobal);
-		Assert.Equal(18, PlayerPrefs.GetInt("Points"));
+		Hit(Add<PointsBlue>());
+		Assert.Equal(13, GlobalPoints.CrossGlobal);
+		Assert.Equal(13, PlayerPrefs.GetInt("Points"));
+		Hit(Add<c>());
+		Assert.Equal(14, PlayerPrefs.GetInt("Points"));
 		loosePoints enemy = Add<loosePoints>();
 		Hit(enemy, "Ball");
-		Assert.Equal(10, GlobalPoints.CrossGlobal);
-		Assert.Equal(18, PlayerPrefs.GetInt("Points"));
+		Assert.Equal(14, GlobalPoints.CrossGlobal);
+		Assert.Equal(14, PlayerPrefs.GetInt("Points"));
 		Hit(enemy, "Player");
-		Assert.Equal(9, GlobalPoints.CrossGlobal);
-		Assert.Equal(27, PlayerPrefs.GetInt("Points"));
+		Assert.Equal(13, GlobalPoints.CrossGlobal);
+		Assert.Equal(13, PlayerPrefs.GetInt("Points"));
 
 		DisplayPoints label = Add<DisplayPoints>();
 		GUIText text = label.gameObject.AddComponent<GUIText>();
 		Send(label, "Update");
-		Assert.Equal("Points: 27", text.text);
+		Assert.Equal("Points: 13", text.text);
 	}
 
 	[Fact]
