@@ -62,15 +62,14 @@ public class Page1 : MonoBehaviour {
 		
 		
 	       //Next Page Btn
-			if (GUI.Button(new Rect(Screen.width-Screen.height/6 , Screen.height-+Screen.height/6, Screen.height/8, Screen.height/8), "", NextBtn))
+			if (GUI.Button(new Rect(Screen.width-Screen.height/6 , Screen.height-Screen.height/6, Screen.height/8, Screen.height/8), "", NextBtn))
 				{
-				// Next sits Screen.height/6 in from the right and bottom edges. "-+" is just
-				// subtraction.
+				// Next sits Screen.height/6 in from the right and bottom edges.
 				Application.LoadLevel(9);
 				}
 			
 			//Prev Page Btn
-			if (GUI.Button(new Rect(0+Screen.width/36 , Screen.height-+Screen.height/6, Screen.height/8, Screen.height/8), "", PrevBtn))
+			if (GUI.Button(new Rect(0+Screen.width/36 , Screen.height-Screen.height/6, Screen.height/8, Screen.height/8), "", PrevBtn))
 				{
 				}
 			 
