@@ -13,9 +13,7 @@ public class explode : MonoBehaviour {
 	}
 	
 	public virtual void OnCollisionEnter (Collision collision) {
-		// The object is passed where a bool is expected, so it converts to true while the
-		// reference is set.
-		RedDouble.SetActive(RedDouble);
+		RedDouble.SetActive(true);
 	}
 	
 	public virtual void Main () {
